@@ -293,6 +293,7 @@ namespace WindowsFormsApplication3
             button35.Enabled = false;
             button36.Enabled = false;
             button37.Enabled = false;
+            fTransferExit = false;
 
             byte p1, p2;
 

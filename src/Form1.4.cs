@@ -377,6 +377,7 @@ namespace WindowsFormsApplication3
             if ((VerInfFw.sInfModel != VerInfPrn.sInfModel)
                 && checkBox1.Checked == true)
             { MessageBox.Show("The models are different."); return; }
+            fTransferExit = false;
             if ((VerInfFw.sInfBVer) == (VerInfPrn.sInfBVer))
             { RetVal = ExecDload(buf, lTimeout, 0x00); }
             else
