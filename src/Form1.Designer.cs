@@ -910,7 +910,7 @@ namespace WindowsFormsApplication3
             // 
             // RadioButton6
             // 
-            this.RadioButton6.Location = new System.Drawing.Point(220, 49);
+            this.RadioButton6.Location = new System.Drawing.Point(130, 74);
             this.RadioButton6.Text = "Flash memory";
             this.RadioButton6.AutoSize = true;
             // 
@@ -924,8 +924,8 @@ namespace WindowsFormsApplication3
             // panel2
             // 
             this.panel2.Controls.Add(this.pictureBox2);
-            this.panel2.Location = new System.Drawing.Point(10, 76);
-            this.panel2.Size = new System.Drawing.Size(400, 374);
+            this.panel2.Location = new System.Drawing.Point(10, 100);
+            this.panel2.Size = new System.Drawing.Size(400, 350);
             this.panel2.AutoScroll = true;
             // 
             // pictureBox2
@@ -2090,7 +2090,7 @@ namespace WindowsFormsApplication3
             // 
             // area_ram
             // 
-            this.area_ram.Location = new System.Drawing.Point(70, 50);
+            this.area_ram.Location = new System.Drawing.Point(130, 50);
             this.area_ram.Text = "RAM";
             this.area_ram.AutoSize = true;
             this.area_ram.Checked = true;

@@ -32,6 +32,18 @@ namespace WindowsFormsApplication3.Tests
         }
 
         [Fact]
+        public void ComPortMustOpenBeforeAJob()
+        {
+            Ui.Run("COM9", ui =>
+            {
+                ui.Click("Button1");
+                Assert.Equal("Open", ui.Text("Button1"));
+                ui.Click("button2");
+                Assert.Equal(new[] { "Port error The port is not open." }, ui.Messages);
+            });
+        }
+
+        [Fact]
         public void PaperFeedAndPrnCommand()
         {
             Ui.Run("FILE", ui =>

@@ -28,6 +28,9 @@ namespace WindowsFormsApplication3.Tests
                 foreach (int n in new[] { 19, 21, 22, 23, 24, 25, 26, 27, 28, 29, 31, 32, 33, 34, 35 })
                     Assert.Equal(SystemColors.Control, ui.Get<TextBox>("textBox" + n).BackColor);
                 Assert.Contains("[ReceiveData] 00 00 00 07", ui.Text("textBox1"));
+                ui.Get<CheckBox>("checkBox2").Checked = true;
+                ui.Click("button39");
+                Assert.Contains("[SendData] 1D 61 02", ui.Text("textBox1"));
                 Assert.Empty(ui.Messages);
             });
         }
