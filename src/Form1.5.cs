@@ -313,9 +313,7 @@ namespace WindowsFormsApplication3
         /// </summary>
         private int PRNPRE(byte[] bData, int iPnt)
         {
-            bData[iPnt++] = 0x1b;
-            bData[iPnt++] = (byte)Convert.ToChar("@");
-            return iPnt;
+            return PRNBINNARY(bData, iPnt, "1B40");
         }
 
         /// <summary>
@@ -323,11 +321,7 @@ namespace WindowsFormsApplication3
         /// </summary>
         private int PRNOPTION(byte[] bData, int iPnt)
         {
-            bData[iPnt++] = 0x1d;
-            bData[iPnt++] = (byte)Convert.ToChar("V");
-            bData[iPnt++] = 66;
-            bData[iPnt++] = 0;
-            return iPnt;
+            return PRNBINNARY(bData, iPnt, "1D564200");
         }
 
         private delegate void Delegate_RcvDataToTextBox(string data);
