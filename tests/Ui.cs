@@ -121,16 +121,6 @@ namespace WindowsFormsApplication3.Tests
             return (T)fi.GetValue(Form);
         }
 
-        public void Set(string name, object value)
-        {
-            typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, value);
-        }
-
-        public object Call(string name, params object[] args)
-        {
-            return typeof(Form1).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, args);
-        }
-
         public string Text(string name)
         {
             return Get<Control>(name).Text;
