@@ -8,7 +8,9 @@
  *   default printer_capture.bin in the current folder) and feeds them to the command parser,
  *   which takes each command by its length, so image and firmware data are never read as
  *   commands.
- * - Vendor requests: 0x01 status (4 bytes; byte 3 is n of the last FS r n), 0x03 version
+ * - Vendor requests: 0x01 status (4 bytes: bytes 0-2 from PRINTER_STUB_STATUS, three hex bytes
+ *   separated by spaces such as "08 00 00", all clear when unset, read at each request; byte 3 is
+ *   n of the last FS r n), 0x03 version
  *   ("B" + boot + "V" + main), 0x09 the reply pending from the last command that asks for one.
  * - Identity: PRINTER_STUB_MODEL, PRINTER_STUB_BOOT, PRINTER_STUB_MAIN (5 characters each).
  * - Counters (GS g): every dot row of raster data (GS &, ESC *) and every dot row that GS & n
@@ -463,6 +465,16 @@ static void parse(const uint8_t *data, size_t n)
     buffer_len -= at;
 }
 
+/* status bytes 0-2 from hex bytes separated by spaces; missing ones are clear */
+static void set_status(const char *s)
+{
+    char *end;
+    for (int i = 0; i < 3; i++) {
+        status[i] = s ? (uint8_t)strtoul(s, &end, 16) : 0;
+        s = s && end != s ? end : NULL;
+    }
+}
+
 unsigned int FclTP_Search_USB(void)
 {
     start();
@@ -476,6 +488,7 @@ unsigned int FclTP_GetVendorCommand(const VENDOR_COMMAND *cmd, RECIEVE_DATA *rcv
     rcv->ulDataLength = 0;
     switch (cmd->ucRequest) {
     case 0x01:
+        set_status(getenv("PRINTER_STUB_STATUS"));
         memcpy(rcv->ucData, status, 4);
         rcv->ulDataLength = 4;
         break;

@@ -17,22 +17,50 @@ namespace WindowsFormsApplication3.Tests
         const string Printer = "Receipt printer";
 
         [Fact]
-        public void StatusColoursNothingAndShowsTheFsRNumber()
+        public void StatusColoursTheIndicatorsOfItsBitsAndShowsTheFsRNumber()
         {
-            Ui.Run(Printer, ui =>
+            Environment.SetEnvironmentVariable("PRINTER_STUB_STATUS", "40 06 01");
+            try
             {
-                ui.Get<NumericUpDown>("numericUpDown4").Value = 7;
-                ui.Click("button38");
-                ui.Click("button40");
-                Assert.Equal("0x07", ui.Text("textBox30"));
-                foreach (int n in new[] { 19, 21, 22, 23, 24, 25, 26, 27, 28, 29, 31, 32, 33, 34, 35 })
-                    Assert.Equal(SystemColors.Control, ui.Get<TextBox>("textBox" + n).BackColor);
-                Assert.Contains("[ReceiveData] 00 00 00 07", ui.Text("textBox1"));
-                ui.Get<CheckBox>("checkBox2").Checked = true;
-                ui.Click("button39");
-                Assert.Contains("[SendData] 1D 61 02", ui.Text("textBox1"));
-                Assert.Empty(ui.Messages);
-            });
+                Ui.Run(Printer, ui =>
+                {
+                    ui.Get<NumericUpDown>("numericUpDown4").Value = 7;
+                    ui.Click("button38");
+                    ui.Click("button40");
+                    Assert.Equal("0x07", ui.Text("textBox30"));
+                    foreach (int n in new[] { 19, 21, 22, 23, 24, 25, 26, 27, 28, 29, 31, 32, 33, 34, 35 })
+                        Assert.Equal(new[] { 21, 22, 23, 29 }.Contains(n) ? Color.Coral : SystemColors.Control, ui.Get<TextBox>("textBox" + n).BackColor);
+                    Assert.Contains("[ReceiveData] 40 06 01 07", ui.Text("textBox1"));
+                    ui.Get<CheckBox>("checkBox2").Checked = true;
+                    ui.Click("button39");
+                    Assert.Contains("[SendData] 1D 61 02", ui.Text("textBox1"));
+                    Assert.Empty(ui.Messages);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PRINTER_STUB_STATUS", null);
+            }
+        }
+
+        [Fact]
+        public void AWriteJobIsRefusedWhenThePrinterReportsAnError()
+        {
+            Environment.SetEnvironmentVariable("PRINTER_STUB_STATUS", "08 00 00");
+            File.Delete("printer_capture.bin");
+            try
+            {
+                Ui.Run(Printer, ui =>
+                {
+                    ui.Click("button2");
+                    Assert.Equal(new[] { "Offline Some error has occurred." }, ui.Messages);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PRINTER_STUB_STATUS", null);
+            }
+            Assert.False(File.Exists("printer_capture.bin"));
         }
 
         [Fact]
