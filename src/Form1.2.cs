@@ -372,8 +372,8 @@ namespace WindowsFormsApplication3
             bool FwCheck_ = false;
 
 
-            // This is the fallback when no backslash is found. The path must have at least 5
-            // characters, or Substring throws.
+            // This is the fallback when no backslash or slash is found. The path must have at
+            // least 5 characters, or Substring throws.
             string FFname = Fname.Substring(0, 5);      // Firm File name Heder
 
             if (checkBox1.Checked != true)  // No Check 
@@ -392,13 +392,13 @@ namespace WindowsFormsApplication3
             // Skips the 10-character "Version : " prefix that ShowVersion adds.
             CFF = CFF.Substring(10, 5);
 
-            // Finds the last backslash. The loop stops before index 0, so a backslash at index 0
-            // is never matched.
+            // Finds the last backslash or slash. The loop stops before index 0, so a separator at
+            // index 0 is never matched.
             for (int iRet = Fname.Length - 1; iRet != 0; iRet--)  // Reverse
             {
-                if (Fname.Substring(iRet, 1) == "\\")
+                if (Fname.Substring(iRet, 1) == "\\" || Fname.Substring(iRet, 1) == "/")
                 {
-                    // The part after the backslash also needs at least 5 characters, or Substring
+                    // The part after the separator also needs at least 5 characters, or Substring
                     // throws.
                     FFname = Fname.Substring(iRet + 1, 5);         // Firm File name Heder
                     break;

@@ -270,16 +270,27 @@ namespace WindowsFormsApplication3.Tests
         }
 
         [Fact]
-        public void FirmwareModelCheckRefusesAnotherModelsFile()
+        public void FirmwareModelCheckTakesTheModelFromTheFileName()
         {
-            File.WriteAllText("OTHER.mhx", "S70508000000F2\r\n");
+            string other = Path.Combine(Path.GetTempPath(), "OTHER.mhx");
+            string own = Path.Combine(Path.GetTempPath(), "PRN01.mhx");
+            File.WriteAllText(other, "S70508000000F2\r\n");
+            File.WriteAllText(own, "S70508000000F2\r\n");
+            File.Delete("printer_capture.bin");
             Ui.Run(Printer, ui =>
             {
                 ui.Model("ChkPMU");
-                ui.Get<TextBox>("textBox18").Text = "OTHER.mhx";
+                ui.Get<TextBox>("textBox18").Text = other;
                 ui.Click("button37");
                 Assert.Equal(new[] { "Model check error Model check is errored." }, ui.Messages);
+                ui.Get<TextBox>("textBox18").Text = own;
+                ui.Click("button37");
+                Assert.Single(ui.Messages);
+                Assert.Equal("Complete !!\r\n", ui.Text("textBox7"));
             });
+            string sent = Encoding.ASCII.GetString(File.ReadAllBytes("printer_capture.bin"));
+            Assert.EndsWith("\x1bxa\x0c\x00\x00" + "S70508000000F2\r\n", sent);
+            Assert.Equal(sent.IndexOf("\x1bxa"), sent.LastIndexOf("\x1bxa"));
         }
 
         [Fact]
