@@ -51,7 +51,7 @@ namespace WindowsFormsApplication3
             System.Drawing.Bitmap wImage = new System.Drawing.Bitmap(pictureBox2.Image, w, m);
             // The preview shows the rescaled bitmap only when the width actually changed.
             if (pictureBox2.Width != Convert.ToInt32(textBox16.Text))
-            { pictureBox2.Image = (Image)wImage; }
+            { pictureBox2.Image.Dispose(); pictureBox2.Image = (Image)wImage; }
 
             Image img = Create1bppImage(wImage);
             byte[] data = ImageToBinary(img);
@@ -61,6 +61,8 @@ namespace WindowsFormsApplication3
             // bytes.
             w = img.Width / 8;
             m = img.Height;
+            img.Dispose();
+            if (pictureBox2.Image != wImage) { wImage.Dispose(); }
             // Rows past the memory limit are dropped: 1023 rows for NV memory, 1920 for flash. The
             // rest of SendData is never sent.
             if (radioButton7.Checked) { if (m > 1023) { m = 1023; } }  // nv memory
@@ -128,6 +130,7 @@ namespace WindowsFormsApplication3
             if (fileName == "") { return; }
             textBox15.Text = fileName;
             System.Drawing.Image img = System.Drawing.Bitmap.FromFile(textBox15.Text);
+            if (pictureBox2.Image != null) { pictureBox2.Image.Dispose(); }
             pictureBox2.Image = img;
         }
 
@@ -232,7 +235,7 @@ namespace WindowsFormsApplication3
         }
 
         /// <summary>
-        /// The reply is read as ASCII at fixed positions: bytes 1-5, 7-11 and 13-18. Byte 0 and the
+        /// The reply is read as ASCII at fixed positions: bytes 1-5, 7-11 and 13-17. Byte 0 and the
         /// bytes between the fields are skipped. The second and third fields appear only when at
         /// least 12 or 18 bytes arrived.
         /// </summary>
@@ -256,7 +259,7 @@ namespace WindowsFormsApplication3
                 if (iRecCount >= 18)
                 {
                     Str = Str + " ";
-                    for (a = 13; a <= 18; a++)
+                    for (a = 13; a <= 17; a++)
                     { Str = Str + ((char)bytRcvData[a]).ToString(); }
                 }
             }
@@ -321,6 +324,7 @@ namespace WindowsFormsApplication3
                     // p2 is p1 with the top bit set: 0x81 for boot and 0x80 for main.
                     p2 = (byte)(0x80 | p1);
                     FwDownLoard(wait638, p1, p2);
+                    if (fTransferExit) { break; }
 
                 }
             }
@@ -471,6 +475,7 @@ namespace WindowsFormsApplication3
             // The port name is taken before the upload, because PortCtrl below changes the port
             // state.
             FW_UpDate_Exe(textBox18.Text, p1, p2);
+            if (fTransferExit) { return; }
 
             if (ModelDef.SelWSL62H != true)
             {

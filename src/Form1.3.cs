@@ -653,9 +653,7 @@ namespace WindowsFormsApplication3
                         textBox32.BackColor = Color.Coral;
                     }
                 }
-                // With ||, this condition is false only when both flags are set, which
-                // ClearModelDef never allows, so this branch runs for every model.
-                if (ModelDef.SelWSL62H == false || ModelDef.SelWSL638 == false)
+                if (ModelDef.SelWSL62H == false && ModelDef.SelWSL638 == false)
                 {
                     if ((bytRcvData[1] & 0x08) != 0)
                     {

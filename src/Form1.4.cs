@@ -367,9 +367,11 @@ namespace WindowsFormsApplication3
             int len = (int)info.Length;
             byte[] buf = File.ReadAllBytes(szFName);
 
-            // The parse result is not checked; on failure VerInfFw holds empty strings, and the
-            // comparisons below still run.
+            // A file whose records fail their checksum or that lacks a termination record is
+            // refused.
             RetVal = CheckFirmwareData(buf, out VerInfFw);
+            if (RetVal != 0)
+            { MessageBox.Show("The firmware data is errored.", "FW_UpDate alarm", MessageBoxButtons.OK, MessageBoxIcon.Stop); return; }
             GetPrnVersion(out VerInfPrn.sInfBVer, out VerInfPrn.sInfMVer);
             GetPrnModel(out VerInfPrn.sInfModel);
 
@@ -778,10 +780,10 @@ namespace WindowsFormsApplication3
             {
                 Font_file.Text = sfd.FileName;
             }
+            else
+            { return; }
             szFName = Font_file.Text;
 
-            // The old file is deleted even if the dialog was cancelled; the file name in Font_file
-            // is then reused.
             if (File.Exists(szFName)) { File.Delete(szFName); }
 
             FontCheck dat = FontChk();
@@ -811,6 +813,8 @@ namespace WindowsFormsApplication3
             {
                 Font_file.Text = ofd.FileName;
             }
+            else
+            { return; }
 
             Data_Extend_OR(Font_file.Text);
 
@@ -958,14 +962,14 @@ namespace WindowsFormsApplication3
             int len = (int)info.Length;
             byte[] buf = File.ReadAllBytes(fName);
 
-            // Rejects files shorter than one glyph; longer files are copied in full, so anything
-            // beyond DC_FONT_DATA's length makes BlockCopy throw.
+            // Rejects files shorter than one glyph; longer files are copied up to DC_FONT_DATA's
+            // length.
             if (buf.Length < (dat.wide_byte * dat.hight_dot))
             {
                 return;
             }
 
-            Buffer.BlockCopy(buf, 0, DC_FONT_DATA, 0, buf.Length);
+            Buffer.BlockCopy(buf, 0, DC_FONT_DATA, 0, Math.Min(buf.Length, DC_FONT_DATA.Length));
 
             DC_BitDraw();
             Text_View();
@@ -993,7 +997,7 @@ namespace WindowsFormsApplication3
                 return;
             }
 
-            for (int i = 0; i < buf.Length; i++)
+            for (int i = 0; i < buf.Length && i < DC_FONT_DATA.Length; i++)
             {
                 DC_FONT_DATA[i] = (byte)(DC_FONT_DATA[i] | buf[i]);
             }
@@ -1048,6 +1052,7 @@ namespace WindowsFormsApplication3
 
             g.Dispose();
 
+            if (DC_VIEW.Image != null) { DC_VIEW.Image.Dispose(); }
             DC_VIEW.Image = bmp;
         }
 

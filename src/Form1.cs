@@ -179,6 +179,7 @@ namespace WindowsFormsApplication3
                 bData[iPnt++] = 10;
                 iPLNMAX--;
                 iPLN = 1;
+                if (iPLNMAX == 0) { fEnd = true; }
 
                 // Choose JIS-X0208-1983
                 bData[iPnt++] = 28; // FS
@@ -317,7 +318,8 @@ namespace WindowsFormsApplication3
             }
             // Bytes arriving after the frame was accepted are dropped, so the next event starts at
             // the beginning of a fresh reply.
-            serialPort1.DiscardInBuffer();
+            if (serialPort1.IsOpen)
+                serialPort1.DiscardInBuffer();
         }
         /// <summary>
         /// Common function for INI file writing
@@ -564,6 +566,7 @@ namespace WindowsFormsApplication3
             }
             TextBox4.Text = Fname;
             Image img = Image.FromFile(TextBox4.Text);
+            if (PictureBox1.Image != null) { PictureBox1.Image.Dispose(); }
             PictureBox1.Image = img;
             textBox5.Text = Convert.ToString(PictureBox1.Width);
             textBox6.Text = Convert.ToString(PictureBox1.Height);
@@ -721,7 +724,10 @@ namespace WindowsFormsApplication3
 	        //'Size adjustment
             var bmp = new Bitmap(PictureBox1.Image, (Int32)length, (Int32)height);
             if (PictureBox1.Width!= Convert.ToInt32(textBox5.Text))
+            {
+                PictureBox1.Image.Dispose();
                 PictureBox1.Image = bmp;
+            }
 
 			var cvbmp = Create1bppImage(bmp);
             bindat = ImageToBinary(cvbmp);
@@ -732,6 +738,8 @@ namespace WindowsFormsApplication3
             // from bmpdata.
             length = (UInt32)cvbmp.Width/8;
             height = (UInt32)cvbmp.Height;
+            cvbmp.Dispose();
+            if (PictureBox1.Image != bmp) { bmp.Dispose(); }
 
             // The print buttons stay disabled until TransferData returns, so a second job is not
             // built into bytTfrData while one is being sent.

@@ -211,7 +211,7 @@ namespace WindowsFormsApplication3.Tests
             File.WriteAllBytes(file, Enumerable.Repeat((byte)'0', 10240 + 100).ToArray());
             Ui.Run("FILE", ui =>
             {
-                ui.Model("ChkPMU");
+                ui.Model("ChkFMP");
                 ui.Select("button37");
                 ui.Get<CheckBox>("checkBox1").Checked = false;
                 ui.Get<TextBox>("textBox18").Text = file;
@@ -220,8 +220,8 @@ namespace WindowsFormsApplication3.Tests
                 Assert.Equal(new[] { "FW_UpDate alarm FW_UpDate Cancel." }, ui.Messages);
                 byte[] sent = ui.Sent();
                 Assert.Equal(9 + 10240, sent.Length);
-                Assert.Equal(Ui.Hex("1B 59 01 1B 78 61 0C 00 00 30"), sent.Take(10));
-                Assert.Equal("Complete !!\r\n", ui.Text("textBox7"));
+                Assert.Equal(Ui.Hex("1B 59 01 1B 78 61 0C 01 81 30"), sent.Take(10));
+                Assert.Equal("Boot Update execution : \r\nData transmission : \r\n", ui.Text("textBox7"));
             });
         }
 
@@ -229,6 +229,9 @@ namespace WindowsFormsApplication3.Tests
         public void DownloadCharacterEditSaveLoadAndRegister()
         {
             string file = Path.Combine(Path.GetTempPath(), "glyph.bin");
+            string large = Path.Combine(Path.GetTempPath(), "large.bin");
+            File.Delete(file);
+            File.WriteAllBytes(large, Enumerable.Repeat((byte)0xff, 100).ToArray());
             Ui.Run("FILE", ui =>
             {
                 ui.Select("DC_VIEW");
@@ -236,13 +239,15 @@ namespace WindowsFormsApplication3.Tests
                 typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 95, 15, 0) });
                 Assert.StartsWith("00 00 00 \r\n00 40 00", ui.Text("DC_Text"));
-                ui.Get<TextBox>("Font_file").Text = file;
+                ui.Files.Enqueue(file);
                 ui.Click("Write_button");
                 Assert.Equal(72, File.ReadAllBytes(file).Length);
                 ui.Click("Registration_button");
                 Assert.Equal(Ui.Hex("1B 21 03 1B 26 01 41 41 00 00 00 00 00 40"), ui.Sent().Take(14));
                 ui.Click("Clear_button");
                 Assert.StartsWith("00 00 00", ui.Text("DC_Text"));
+                ui.Click("Write_button");
+                ui.Files.Enqueue(file);
                 ui.Click("Read_button");
                 Assert.StartsWith("00 00 00 \r\n00 40 00", ui.Text("DC_Text"));
                 ui.Get<RadioButton>("Font_0816").Checked = true;
@@ -252,6 +257,9 @@ namespace WindowsFormsApplication3.Tests
                 ui.Get<RadioButton>("area_rom").Checked = true;
                 ui.Click("Print_button");
                 Assert.Equal(Ui.Hex("1B 21 00 1B 3F 00 41 1B 21 00 1B 25 01 44"), ui.Sent().Take(14));
+                ui.Files.Enqueue(large);
+                ui.Click("Read_button");
+                Assert.StartsWith("ff \r\nff", ui.Text("DC_Text"));
             });
         }
     }

@@ -67,7 +67,7 @@ namespace WindowsFormsApplication3.Tests
                 if (name != null && Files.Count > 0)
                 {
                     name.Text = Files.Dequeue();
-                    f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                     continue;
                 }
                 Messages.Add(string.Join(" ", Texts(f)));

@@ -35,6 +35,10 @@ namespace WindowsFormsApplication3.Tests
                     ui.Click("button39");
                     Assert.Contains("[SendData] 1D 61 02", ui.Text("textBox1"));
                     Assert.Empty(ui.Messages);
+                    Environment.SetEnvironmentVariable("PRINTER_STUB_STATUS", "00 08 00");
+                    ui.Model("Chk62H");
+                    ui.Click("button40");
+                    Assert.Equal(SystemColors.Control, ui.Get<TextBox>("textBox35").BackColor);
                 });
             }
             finally
@@ -305,13 +309,16 @@ namespace WindowsFormsApplication3.Tests
             var file = new StringBuilder();
             for (int at = 0; at < image.Length; at += 16)
                 file.Append(Record(0x08000000 + at, image.Skip(at).Take(16).ToArray()));
-            file.Append("S70508000000F2\r\n");
             File.WriteAllText("PRN01.mhx", file.ToString());
+            file.Append("S70508000000F2\r\n");
             File.Delete("printer_capture.bin");
             Ui.Run(Printer, ui =>
             {
                 ui.Model("NewFMP");
                 ui.Get<TextBox>("textBox18").Text = "PRN01.mhx";
+                ui.Click("button24");
+                Assert.Equal(new[] { "FW_UpDate alarm The firmware data is errored." }, ui.Messages);
+                File.WriteAllText("PRN01.mhx", file.ToString());
                 ui.Click("button24");
                 Assert.Equal("100%", ui.Text("label17"));
             });
