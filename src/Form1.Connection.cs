@@ -2,12 +2,8 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Drawing.Printing;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Microsoft.Win32.SafeHandles;
-using Microsoft.Win32;
-using WindowsFormsApplication3.Properties;
 
 
 namespace WindowsFormsApplication3

@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.IO.Ports;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,15 +1,12 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
-using System.IO.Ports;
 using System.Runtime.InteropServices;
 
 using System.IO;
 
 using System.Drawing.Imaging;
-using System.Drawing.Printing;
 
 namespace WindowsFormsApplication3
 {

@@ -1,9 +1,5 @@
 using System;
-using System.Net.Sockets;
 using System.Windows.Forms;
-using Microsoft.Win32.SafeHandles;
-using Microsoft.Win32;
-using WindowsFormsApplication3.Properties;
 
 namespace WindowsFormsApplication3
 {

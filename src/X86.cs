@@ -1,10 +1,5 @@
 using System;
-using System.Net.Sockets;
-using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Microsoft.Win32.SafeHandles;
-using Microsoft.Win32;
-using WindowsFormsApplication3.Properties;
 
 namespace WindowsFormsApplication3
 {
