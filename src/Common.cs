@@ -12,10 +12,10 @@ namespace WindowsFormsApplication3
     /// Members are listed in the order an S-record line is read. Reordering them changes their
     /// numeric values.
     /// </summary>
-    public enum MOTPOROLAS_STATUS
+    public enum MOTOROLA_S_STATUS
     {
         WAIT_STARTMARK = 0,
-        WAIT_RECOADTYPE,
+        WAIT_RECORDTYPE,
         WAIT_CODENUM,
         WAIT_LOADADDRESS,
         WAIT_DATA,

@@ -9,9 +9,9 @@ namespace WindowsFormsApplication3
 {
     public partial class Form1 : Form
     {
-        private int CheckFirmwareData(byte[] pbFirmData, out VersionInfo VerInf)
+        private DLOAD_STATUS CheckFirmwareData(byte[] pbFirmData, out VersionInfo VerInf)
         {
-            int iSeqStatus = 0;
+            MOTOROLA_S_STATUS iSeqStatus = MOTOROLA_S_STATUS.WAIT_STARTMARK;
             bool bS216or219Over = false;
             bool bAdrsWord = false;
             bool bDataReult = true;
@@ -34,43 +34,43 @@ namespace WindowsFormsApplication3
             UInt32 EndAddress = 0x08060000;
             VerInf.sInfModel = ""; VerInf.sInfBVer = ""; VerInf.sInfMVer = "";
 
-            // Parser state: 0 waits for 'S', 1 reads the record type, 2 the byte count, 3 the
-            // address, 4 the data, 5 the checksum. Any other byte in state 0 is skipped, so line
-            // breaks between records are ignored.
+            // Parser state: WAIT_STARTMARK waits for 'S', then come the record type, the byte
+            // count, the address, the data and the checksum. Any other byte while waiting for 'S'
+            // is skipped, so line breaks between records are ignored.
             for (iRecIndex = 0; iRecIndex < pbFirmData.Length; iRecIndex++)
             {
                 bcRecWord = (char)pbFirmData[iRecIndex];
                 switch (iSeqStatus)
                 {
-                    case 0: // "S", 1Code
+                    case MOTOROLA_S_STATUS.WAIT_STARTMARK: // "S", 1Code
                         if (bcRecWord == 'S')
-                        { iSeqStatus = 1; iLsByte = 0; }
+                        { iSeqStatus = MOTOROLA_S_STATUS.WAIT_RECORDTYPE; iLsByte = 0; }
                         break;
-                    case 1:
+                    case MOTOROLA_S_STATUS.WAIT_RECORDTYPE:
                         //1文字目が"S","0","5"の場合、アドレスは2Byte
                         //各Byte数を判定
                         switch (bcRecWord)
                         {
-                            case '0': case '5': iSeqStatus = 2; bAdrsWord = true;
+                            case '0': case '5': iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bAdrsWord = true;
                                 bytCalChkSum = 0; iStaByte1 = 0; iStaByte2 = 2; iStaByte3 = 2; break;
-                            case '1': iSeqStatus = 2; bAdrsWord = false;
+                            case '1': iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bAdrsWord = false;
                                 bytCalChkSum = 0; iStaByte1 = 4; iStaByte2 = 2; iStaByte3 = 2; break;
-                            case '2': iSeqStatus = 2; bAdrsWord = false;
+                            case '2': iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bAdrsWord = false;
                                 bytCalChkSum = 0; iStaByte1 = 6; iStaByte2 = 2; iStaByte3 = 2; break;
-                            case '3': iSeqStatus = 2; bAdrsWord = false;
+                            case '3': iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bAdrsWord = false;
                                 bytCalChkSum = 0; iStaByte1 = 8; iStaByte2 = 2; iStaByte3 = 2; break;
                             // S7/S8/S9 are termination records; seeing one sets bS216or219Over,
                             // and without it the whole file is rejected with 5 even if every
                             // checksum matched.
                             case '7': bAdrsWord = false; bS216or219Over = true;
-                                iSeqStatus = 2; bytCalChkSum = 0; iStaByte1 = 8; iStaByte2 = 0; iStaByte3 = 2; break;
-                            // For these records iStaByte2 is 0, so state 2 first decrements to -1
-                            // and reads nothing; the count byte is never parsed and dwOneDataLen
-                            // keeps the previous record's value.
+                                iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bytCalChkSum = 0; iStaByte1 = 8; iStaByte2 = 0; iStaByte3 = 2; break;
+                            // For these records iStaByte2 is 0, so WAIT_CODENUM first decrements
+                            // to -1 and reads nothing; the count byte is never parsed and
+                            // dwOneDataLen keeps the previous record's value.
                             case '8': bAdrsWord = false; bS216or219Over = true;
-                                iSeqStatus = 2; bytCalChkSum = 0; iStaByte1 = 6; iStaByte2 = 0; iStaByte3 = 2; break;
+                                iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bytCalChkSum = 0; iStaByte1 = 6; iStaByte2 = 0; iStaByte3 = 2; break;
                             case '9': bAdrsWord = false; bS216or219Over = true;
-                                iSeqStatus = 2; bytCalChkSum = 0; iStaByte1 = 4; iStaByte2 = 0; iStaByte3 = 2; break;
+                                iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bytCalChkSum = 0; iStaByte1 = 4; iStaByte2 = 0; iStaByte3 = 2; break;
                             // An unknown record type fails the whole file; the loop stops at the
                             // next check of bDataReult.
                             default://それ以外なら
@@ -78,7 +78,7 @@ namespace WindowsFormsApplication3
                                 break;
                         }
                         break;
-                    case 2://バイト数の取得
+                    case MOTOROLA_S_STATUS.WAIT_CODENUM://バイト数の取得
                         iStaByte2--;
                         if (iStaByte2 == 1)
                         {
@@ -93,12 +93,12 @@ namespace WindowsFormsApplication3
                             // S1 with count 0x13 gives 38 - 4 - 2 = 32 data digits (16 bytes).
                             dwOneDataLen = bTempData * 2U - (UInt32)iStaByte1 - 2U;
                             if (bS216or219Over || bAdrsWord)
-                            { iSeqStatus = 4; }//アドレス無の場合
+                            { iSeqStatus = MOTOROLA_S_STATUS.WAIT_DATA; }//アドレス無の場合
                             else
-                            { iSeqStatus = 3; }
+                            { iSeqStatus = MOTOROLA_S_STATUS.WAIT_LOADADDRESS; }
                         }
                         break;
-                    case 3://１番目のアドレスの終了．後の2つは飛ばす
+                    case MOTOROLA_S_STATUS.WAIT_LOADADDRESS://１番目のアドレスの終了．後の2つは飛ばす
                         // iStaByte1 counts address hex digits down to 0; odd counts give the high
                         // nibble, even counts complete a byte that is shifted into place by
                         // iStaByte1*4 bits. Example: S3 with address 08001234 builds 0x08, 0x00,
@@ -114,7 +114,7 @@ namespace WindowsFormsApplication3
                                 bTempData = (byte)(ChangeASCIItoHEX(bcRecWord) * 16);
                                 break;
                             case 0:
-                                iSeqStatus = 4;
+                                iSeqStatus = MOTOROLA_S_STATUS.WAIT_DATA;
                                 bTempData += ChangeASCIItoHEX(bcRecWord);
                                 //１バイトのデータ
                                 bytCalChkSum += bTempData;
@@ -137,7 +137,7 @@ namespace WindowsFormsApplication3
                                 break;
                         }
                         break;
-                    case 4://S2,S8以外、最初のバインド以外の場合
+                    case MOTOROLA_S_STATUS.WAIT_DATA://S2,S8以外、最初のバインド以外の場合
                         // dwOneDataLen counts remaining hex digits, so an even count marks the
                         // first (high) digit of a byte and an odd count the second.
                         if ((dwOneDataLen % 2) == 0)
@@ -159,11 +159,11 @@ namespace WindowsFormsApplication3
                             // address + data.
                             bytCalChkSum = (byte)(~bytCalChkSum);
                             {
-                                iSeqStatus = 5; //sumへ進む
+                                iSeqStatus = MOTOROLA_S_STATUS.WAIT_CHECKSUM; //sumへ進む
                             }
                         }
                         break;
-                    case 5:
+                    case MOTOROLA_S_STATUS.WAIT_CHECKSUM:
                         iStaByte3--;
                         if (iStaByte3 == 1)
                         { bytRecChkSum = (byte)(ChangeASCIItoHEX(bcRecWord) * 16); }
@@ -175,24 +175,24 @@ namespace WindowsFormsApplication3
                                 if (bytCalChkSum != bytRecChkSum) //計算値と記録値を比較
                                 { bDataReult = false; }//不一致の場合。
                             }
-                            // Back to state 0 after the second checksum digit; a record with a
-                            // wrong checksum ends parsing at once.
-                            iSeqStatus = 0;
+                            // Back to WAIT_STARTMARK after the second checksum digit; a record
+                            // with a wrong checksum ends parsing at once.
+                            iSeqStatus = MOTOROLA_S_STATUS.WAIT_STARTMARK;
                         }
                         break;
                 }
                 if (!bDataReult)
                 { break; }
             }
-            // Returns 5 for both a bad record and a file with no termination record; 0 only after
-            // the version strings are also extracted.
+            // Returns DLSTATUS_INVALID_DATA for a bad record and for a file with no termination
+            // record; DLSTATUS_SUCCESS only after the version strings are also extracted.
             if (!(bDataReult && bS216or219Over))
-            { return 5; }
+            { return DLOAD_STATUS.DLSTATUS_INVALID_DATA; }
 
             string sVerRes;
             sVerRes = GetVerString(bytBinData, bytBinData.Length);
             if (sVerRes == "")
-            { return 5; }//"ＣＲＣエラー"；
+            { return DLOAD_STATUS.DLSTATUS_INVALID_DATA; }//"ＣＲＣエラー"；
 
             // GetVerString returns three 8-character fields: offsets 0, 8 and 16 select the model
             // from the first, the B version from the third and the M version from the second,
@@ -204,7 +204,7 @@ namespace WindowsFormsApplication3
             VerInf.sInfBVer = sInfBVer;
             VerInf.sInfMVer = sInfMVer;
 
-            return 0;
+            return DLOAD_STATUS.DLSTATUS_SUCCESS;
         }
 
         /// <summary>
@@ -339,11 +339,11 @@ namespace WindowsFormsApplication3
         /// <summary>
         /// Firmware update: parses the file, compares its model and boot version with the
         /// printer's, and downloads in mode 0 when the boot versions match, otherwise mode 1; mode
-        /// 2 is tried when the first download does not report 1.
+        /// 2 is tried when the first download does not report DLSTATUS_DLOAD_ERROR.
         /// </summary>
         private void button24_Click(object sender, EventArgs e)
         {
-            int RetVal;
+            DLOAD_STATUS RetVal;
             string szFName = textBox18.Text;
             if (!System.IO.File.Exists(szFName))
                 return;
@@ -369,7 +369,7 @@ namespace WindowsFormsApplication3
             // A file whose records fail their checksum or that lacks a termination record is
             // refused.
             RetVal = CheckFirmwareData(buf, out VerInfFw);
-            if (RetVal != 0)
+            if (RetVal != DLOAD_STATUS.DLSTATUS_SUCCESS)
             { MessageBox.Show("The firmware data is errored.", "FW_UpDate alarm", MessageBoxButtons.OK, MessageBoxIcon.Stop); return; }
             GetPrnVersion(out VerInfPrn.sInfBVer, out VerInfPrn.sInfMVer);
             GetPrnModel(out VerInfPrn.sInfModel);
@@ -384,19 +384,19 @@ namespace WindowsFormsApplication3
             else
             { RetVal = ExecDload(buf, lTimeout, 0x01); }
 
-            if (RetVal != 1)
+            if (RetVal != DLOAD_STATUS.DLSTATUS_DLOAD_ERROR)
             { RetVal = ExecDload(buf, lTimeout, 0x02); }
         }
 
         /// <summary>
         /// Sends the download header with Mode, then the raw file in chunks of 256 bytes on serial
         /// or 10240 otherwise, then polls status until byte 3 reads 0 or lTimeout seconds pass.
-        /// Returns 0 only when the printer's B and V versions afterwards equal those parsed from
-        /// the file, else 1.
+        /// Returns DLSTATUS_SUCCESS only when the printer's B and V versions afterwards equal those
+        /// parsed from the file, else DLSTATUS_DLOAD_ERROR.
         /// </summary>
-        private int ExecDload(byte[] FWdata, int lTimeout, byte Mode)
+        private DLOAD_STATUS ExecDload(byte[] FWdata, int lTimeout, byte Mode)
         {
-            int RetVal = 0;
+            DLOAD_STATUS RetVal = DLOAD_STATUS.DLSTATUS_SUCCESS;
             List<byte> sbTfrData = new System.Collections.Generic.List<byte>();
             uint sTime;
             byte[] buff;
@@ -472,12 +472,12 @@ namespace WindowsFormsApplication3
             {
                 GetPrnVersion(out sVer1, out sVer2);
                 if ((sVer1 == VerInfFw.sInfBVer) && (sVer2 == VerInfFw.sInfMVer))
-                { RetVal = 0; }
+                { RetVal = DLOAD_STATUS.DLSTATUS_SUCCESS; }
                 else
-                { RetVal = 1; }
+                { RetVal = DLOAD_STATUS.DLSTATUS_DLOAD_ERROR; }
             }
             else
-            { RetVal = 1; }
+            { RetVal = DLOAD_STATUS.DLSTATUS_DLOAD_ERROR; }
 
             return (RetVal);
 
