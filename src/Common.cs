@@ -61,7 +61,7 @@ namespace WindowsFormsApplication3
     };
 
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
-    public struct RECIEVE_DATA
+    public struct RECEIVE_DATA
     {
         /// <summary>
         /// With Pack=4, ulDataLength sits at offset 4 after padding, and ucData spans offsets
@@ -83,8 +83,8 @@ namespace WindowsFormsApplication3
         public Int32 cmd_p;
         public Int32 wide_byte;
         public Int32 wide_dot;
-        public Int32 hight_byte;
-        public Int32 hight_dot;
+        public Int32 height_byte;
+        public Int32 height_dot;
         public Int32 data_size;
 
     }

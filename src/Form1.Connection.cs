@@ -229,10 +229,10 @@ namespace WindowsFormsApplication3
         /// Issues a vendor request over USB. On success the reply is in bytRcvData and its length
         /// in iRecCount.
         /// </summary>
-        private bool GetVenderReq(byte request, int value, int length, bool show)
+        private bool GetVendorReq(byte request, int value, int length, bool show)
         {
             VENDOR_COMMAND vCmd = new VENDOR_COMMAND();
-            RECIEVE_DATA rData = new RECIEVE_DATA();
+            RECEIVE_DATA rData = new RECEIVE_DATA();
             uint uRet;
 
             vCmd.unitLength = (UInt16)Marshal.SizeOf(typeof(VENDOR_COMMAND));
@@ -243,18 +243,18 @@ namespace WindowsFormsApplication3
             vCmd.ucwIndexL = 0;
             vCmd.ucwLengthH = (Byte)(length / 256);
             vCmd.ucwLengthL = (Byte)(length % 256);
-            rData.unitLength = (UInt16)Marshal.SizeOf(typeof(RECIEVE_DATA));
+            rData.unitLength = (UInt16)Marshal.SizeOf(typeof(RECEIVE_DATA));
             rData.ucData = new Byte[Constants.ARRAY_SIZE];
 
             IntPtr pCmd = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(VENDOR_COMMAND)));
-            IntPtr pRcv = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(RECIEVE_DATA)));
+            IntPtr pRcv = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(RECEIVE_DATA)));
             Marshal.StructureToPtr(vCmd, pCmd, false);
             Marshal.StructureToPtr(rData, pRcv, false);
             if (IntPtr.Size == 8)
                 uRet = X64.FclTP_GetVendorCommand(pCmd, pRcv);
             else
                 uRet = X86.FclTP_GetVendorCommand(pCmd, pRcv);
-            rData = (RECIEVE_DATA)Marshal.PtrToStructure(pRcv, typeof(RECIEVE_DATA));
+            rData = (RECEIVE_DATA)Marshal.PtrToStructure(pRcv, typeof(RECEIVE_DATA));
             Marshal.FreeHGlobal(pCmd);
             Marshal.FreeHGlobal(pRcv);
 
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication3
         /// </summary>
         private int PRNPRE(byte[] bData, int iPnt)
         {
-            return PRNBINNARY(bData, iPnt, "1B40");
+            return PRNBINARY(bData, iPnt, "1B40");
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace WindowsFormsApplication3
         /// </summary>
         private int PRNOPTION(byte[] bData, int iPnt)
         {
-            return PRNBINNARY(bData, iPnt, "1D564200");
+            return PRNBINARY(bData, iPnt, "1D564200");
         }
 
         private delegate void Delegate_RcvDataToTextBox(string data);

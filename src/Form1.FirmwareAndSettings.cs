@@ -155,16 +155,16 @@ namespace WindowsFormsApplication3
 
         /// <summary>
         /// Over serial, this sends the version request and polls for a reply. Without an open
-        /// serial port, it asks over USB through GetVenderReq instead.
+        /// serial port, it asks over USB through GetVendorReq instead.
         /// </summary>
         private bool CheckVersion()    // Check Version
         {
             int i;
-            bool fRetrun = false;
+            bool fReturn = false;
 
             if (serialPort1.IsOpen)
             {
-                if (CheckError() != true) { return fRetrun; }
+                if (CheckError() != true) { return fReturn; }
                 iRecCount = 0;
                 bytTfrData[0] = 0x1D;
                 bytTfrData[1] = (Byte)Convert.ToChar("(");
@@ -183,18 +183,18 @@ namespace WindowsFormsApplication3
                 {
                     wait(100);
                     if (iRecCount != 0) { break; }
-                    if (fTransferExit) { return fRetrun; }
+                    if (fTransferExit) { return fReturn; }
                 }
                 if (iRecCount == 0)
                 { MessageBox.Show("Some error has occurred.", "Time out", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 // Any non-zero byte count counts as success; the reply length is not checked here.
-                if (iRecCount != 0) { fRetrun = true; }
+                if (iRecCount != 0) { fReturn = true; }
             }
             else
             {
-                fRetrun = GetVenderReq(3, 0, 12, true);
+                fReturn = GetVendorReq(3, 0, 12, true);
             }
-            return fRetrun;
+            return fReturn;
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace WindowsFormsApplication3
             { GetDataLeng = 18; }
 
             // Over USB, a vendor request is issued before sending the command.
-            if (serialPort1.IsOpen != true) { GetVenderReq(9, 0, GetDataLeng, true); }   // USB Request Clear
+            if (serialPort1.IsOpen != true) { GetVendorReq(9, 0, GetDataLeng, true); }   // USB Request Clear
 
             iRecCount = 0;
             bytTfrData[a++] = 0x1D;
@@ -227,7 +227,7 @@ namespace WindowsFormsApplication3
 
             TransferData(7, true);
 
-            return RecieveWait(GetDataLeng);
+            return ReceiveWait(GetDataLeng);
 
         }
 
@@ -303,24 +303,24 @@ namespace WindowsFormsApplication3
                 // s).
                 for (byte Step = 2; Step != 0; Step--)
                 {
-                    int wait638;
+                    int waittime;
 
                     if (Step == 2)
                     {
                         textBox7.Text = "Boot Update execution : \r\n";
-                        wait638 = 15;
+                        waittime = 15;
                         p1 = 1;
                     }
                     else
                     {
                         textBox7.Text = "Main Update execution : \r\n";
-                        wait638 = 25;
+                        waittime = 25;
                         p1 = 0;
                     }
 
                     // p2 is p1 with the top bit set: 0x81 for boot and 0x80 for main.
                     p2 = (byte)(0x80 | p1);
-                    FwDownLoard(wait638, p1, p2);
+                    FwDownload(waittime, p1, p2);
                     if (fTransferExit) { break; }
 
                 }
@@ -332,7 +332,7 @@ namespace WindowsFormsApplication3
                 p1 = 0;
                 p2 = 0;
                 textBox7.Text = "Update execution : \r\n";
-                FwDownLoard(10, p1, p2);
+                FwDownload(10, p1, p2);
             }
             else if (ModelDef.SelWSL62H)
             {
@@ -341,7 +341,7 @@ namespace WindowsFormsApplication3
                 p1 = 0;
                 p2 = 0;
                 textBox7.Text = "Update execution : \r\n";
-                FwDownLoard(10, p1, p2);
+                FwDownload(10, p1, p2);
             }
             else if (ModelDef.SelWSL638)
             {
@@ -349,7 +349,7 @@ namespace WindowsFormsApplication3
                 p1 = 0;
                 p2 = 0;
                 textBox7.Text = "Update execution : \r\n";
-                FwDownLoard(20, p1, p2);
+                FwDownload(20, p1, p2);
             }
 
 
@@ -389,9 +389,9 @@ namespace WindowsFormsApplication3
                 return FwCheck_;
             }
 
-            string CFF = ShowVersion();
+            string PrnModel = ShowVersion();
             // Skips the 10-character "Version : " prefix that ShowVersion adds.
-            CFF = CFF.Substring(10, 5);
+            PrnModel = PrnModel.Substring(10, 5);
 
             // Finds the last backslash or slash. The loop stops before index 0, so a separator at
             // index 0 is never matched.
@@ -406,7 +406,7 @@ namespace WindowsFormsApplication3
                 }
             }
 
-            if (CFF == FFname)
+            if (PrnModel == FFname)
             {
                 FwCheck_ = true;
             }
@@ -464,7 +464,7 @@ namespace WindowsFormsApplication3
         /// Sends the file, then toggles the serial port, waits for the device to restart, and
         /// reopens the port. The WSL62H skips the toggle and restarts this application instead.
         /// </summary>
-        private void FwDownLoard(int waittime, byte p1, byte p2)   // Firmware Download
+        private void FwDownload(int waittime, byte p1, byte p2)   // Firmware Download
         {
             int i;
             string PortName = ComboBox1.Text;
@@ -1151,7 +1151,7 @@ namespace WindowsFormsApplication3
 
                 TransferData(i, true);
 
-                if (RecieveWait(6) != true)
+                if (ReceiveWait(6) != true)
                 { return; }
                 else
                 {
@@ -1311,7 +1311,7 @@ namespace WindowsFormsApplication3
             bytTfrData[i++] = a;
 
             TransferData(i, true);
-            RecieveWait(RcvDataLeng);
+            ReceiveWait(RcvDataLeng);
             if (iRecCount == 0) { return false; }
 
             return true;

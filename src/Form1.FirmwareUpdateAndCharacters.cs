@@ -12,9 +12,9 @@ namespace WindowsFormsApplication3
         private DLOAD_STATUS CheckFirmwareData(byte[] pbFirmData, out VersionInfo VerInf)
         {
             MOTOROLA_S_STATUS iSeqStatus = MOTOROLA_S_STATUS.WAIT_STARTMARK;
-            bool bS216or219Over = false;
+            bool bTerminationRecord = false;
             bool bAdrsWord = false;
-            bool bDataReult = true;
+            bool bDataResult = true;
             uint iRecIndex;
             char bcRecWord;
             byte bytCalChkSum = 0;
@@ -59,22 +59,22 @@ namespace WindowsFormsApplication3
                                 bytCalChkSum = 0; iStaByte1 = 6; iStaByte2 = 2; iStaByte3 = 2; break;
                             case '3': iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bAdrsWord = false;
                                 bytCalChkSum = 0; iStaByte1 = 8; iStaByte2 = 2; iStaByte3 = 2; break;
-                            // S7/S8/S9 are termination records; seeing one sets bS216or219Over,
+                            // S7/S8/S9 are termination records; seeing one sets bTerminationRecord,
                             // and without it the whole file is rejected with 5 even if every
                             // checksum matched.
-                            case '7': bAdrsWord = false; bS216or219Over = true;
+                            case '7': bAdrsWord = false; bTerminationRecord = true;
                                 iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bytCalChkSum = 0; iStaByte1 = 8; iStaByte2 = 0; iStaByte3 = 2; break;
                             // For these records iStaByte2 is 0, so WAIT_CODENUM first decrements
                             // to -1 and reads nothing; the count byte is never parsed and
                             // dwOneDataLen keeps the previous record's value.
-                            case '8': bAdrsWord = false; bS216or219Over = true;
+                            case '8': bAdrsWord = false; bTerminationRecord = true;
                                 iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bytCalChkSum = 0; iStaByte1 = 6; iStaByte2 = 0; iStaByte3 = 2; break;
-                            case '9': bAdrsWord = false; bS216or219Over = true;
+                            case '9': bAdrsWord = false; bTerminationRecord = true;
                                 iSeqStatus = MOTOROLA_S_STATUS.WAIT_CODENUM; bytCalChkSum = 0; iStaByte1 = 4; iStaByte2 = 0; iStaByte3 = 2; break;
                             // An unknown record type fails the whole file; the loop stops at the
-                            // next check of bDataReult.
+                            // next check of bDataResult.
                             default://それ以外なら
-                                bAdrsWord = false; bDataReult = false;
+                                bAdrsWord = false; bDataResult = false;
                                 break;
                         }
                         break;
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication3
                             // digits, minus address digits and the two checksum digits. Example:
                             // S1 with count 0x13 gives 38 - 4 - 2 = 32 data digits (16 bytes).
                             dwOneDataLen = bTempData * 2U - (UInt32)iStaByte1 - 2U;
-                            if (bS216or219Over || bAdrsWord)
+                            if (bTerminationRecord || bAdrsWord)
                             { iSeqStatus = MOTOROLA_S_STATUS.WAIT_DATA; }//アドレス無の場合
                             else
                             { iSeqStatus = MOTOROLA_S_STATUS.WAIT_LOADADDRESS; }
@@ -173,7 +173,7 @@ namespace WindowsFormsApplication3
                             {
                                 bytRecChkSum += ChangeASCIItoHEX(bcRecWord);
                                 if (bytCalChkSum != bytRecChkSum) //計算値と記録値を比較
-                                { bDataReult = false; }//不一致の場合。
+                                { bDataResult = false; }//不一致の場合。
                             }
                             // Back to WAIT_STARTMARK after the second checksum digit; a record
                             // with a wrong checksum ends parsing at once.
@@ -181,12 +181,12 @@ namespace WindowsFormsApplication3
                         }
                         break;
                 }
-                if (!bDataReult)
+                if (!bDataResult)
                 { break; }
             }
             // Returns DLSTATUS_INVALID_DATA for a bad record and for a file with no termination
             // record; DLSTATUS_SUCCESS only after the version strings are also extracted.
-            if (!(bDataReult && bS216or219Over))
+            if (!(bDataResult && bTerminationRecord))
             { return DLOAD_STATUS.DLSTATUS_INVALID_DATA; }
 
             string sVerRes;
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication3
 
             if (serialPort1.IsOpen != true)
             {
-                RetVal = GetVenderReq(0x09, 0x00, 0x05, true);
+                RetVal = GetVendorReq(0x09, 0x00, 0x05, true);
             }
 
             if ((iRecCount != 0) && RetVal)
@@ -568,8 +568,8 @@ namespace WindowsFormsApplication3
 
             szTestDataAdr = "";
 
-            GetVenderReq(0x09, 0x00, 0x80, false);
-            GetVenderReq(0x09, 0x00, 0x80, false);
+            GetVendorReq(0x09, 0x00, 0x80, false);
+            GetVendorReq(0x09, 0x00, 0x80, false);
 
             GetSize(szTestDataAdr);
         }
@@ -650,7 +650,7 @@ namespace WindowsFormsApplication3
                 do
                 {
                     Application.DoEvents();
-                    RetVal = GetVenderReq(0x01, 0x00, 0x04, false);
+                    RetVal = GetVendorReq(0x01, 0x00, 0x04, false);
                     //ACK確認
                     if ((RetVal == false) || ((bytRcvData[0] & 0x08) != 0))
                     {
@@ -665,7 +665,7 @@ namespace WindowsFormsApplication3
                 do
                 {
                     Application.DoEvents();
-                    RetVal = GetVenderReq(0x09, 0x00, RecLen, false);
+                    RetVal = GetVendorReq(0x09, 0x00, RecLen, false);
                 } while ((RetVal == true) && ((iRecCount == RecLen) && (bytRcvData[0] != 0x7f)));
 
                 if (bytRcvData[0] != 0x7f) // レスポンスID
@@ -751,7 +751,7 @@ namespace WindowsFormsApplication3
             TransferData(index, false);
             wait(50);
             RetVal = true;
-            RetVal = GetVenderReq(0x09, 0x00, 19, false);//19:RS232
+            RetVal = GetVendorReq(0x09, 0x00, 19, false);//19:RS232
             if (RetVal == false)
             { return (RetVal); }
             for (int i = 0; i < 5; i++)
@@ -902,7 +902,7 @@ namespace WindowsFormsApplication3
                     bytTfrData[index++] = (byte)i;
                 }
             }
-            index = PRNBINNARY(bytTfrData, index, "0a0a0a0a0a0a0a0a0a0a");
+            index = PRNBINARY(bytTfrData, index, "0a0a0a0a0a0a0a0a0a0a");
 
             TransferData(index, true);
 
@@ -963,7 +963,7 @@ namespace WindowsFormsApplication3
 
             // Rejects files shorter than one glyph; longer files are copied up to DC_FONT_DATA's
             // length.
-            if (buf.Length < (dat.wide_byte * dat.hight_dot))
+            if (buf.Length < (dat.wide_byte * dat.height_dot))
             {
                 return;
             }
@@ -991,7 +991,7 @@ namespace WindowsFormsApplication3
             int len = (int)info.Length;
             byte[] buf = File.ReadAllBytes(fName);
 
-            if (buf.Length < (dat.wide_byte * dat.hight_dot))
+            if (buf.Length < (dat.wide_byte * dat.height_dot))
             {
                 return;
             }
@@ -1011,7 +1011,7 @@ namespace WindowsFormsApplication3
 
             // One cell of b_size pixels per dot plus 1 so the last grid line is visible.
             DC_VIEW.Width = (b_size * dat.wide_dot) + 1;
-            DC_VIEW.Height = (b_size * dat.hight_dot) + 1;
+            DC_VIEW.Height = (b_size * dat.height_dot) + 1;
 
             // Clears 72 bytes, the largest data_size, whatever font is selected.
             Array.Clear(DC_FONT_DATA, 0, 72);
@@ -1025,7 +1025,7 @@ namespace WindowsFormsApplication3
             Bitmap bmp = new Bitmap(DC_VIEW.Width, DC_VIEW.Height);
             Graphics g = Graphics.FromImage(bmp);
 
-            for (int i = 0; i < dat.hight_dot; i++)
+            for (int i = 0; i < dat.height_dot; i++)
             {
                 for (int j = 0; j < dat.wide_dot; j++)
                 {
@@ -1044,7 +1044,7 @@ namespace WindowsFormsApplication3
             {
                 g.DrawLine(System.Drawing.Pens.Black, (i * b_size), 0, (i * b_size), DC_VIEW.Height);
             }
-            for (int i = 0; i < dat.hight_dot; i++)
+            for (int i = 0; i < dat.height_dot; i++)
             {
                 g.DrawLine(System.Drawing.Pens.Black, 0, (i * b_size), DC_VIEW.Width, (i * b_size));
             }
@@ -1060,7 +1060,7 @@ namespace WindowsFormsApplication3
             string temp = "";
             FontCheck dat = FontChk();
 
-            for (int i = 0; i < dat.hight_dot; i++)
+            for (int i = 0; i < dat.height_dot; i++)
             {
                 for (int j = 0; j < dat.wide_byte; j++)
                 {
@@ -1075,7 +1075,7 @@ namespace WindowsFormsApplication3
 
         /// <summary>
         /// Layout of each font option: width and height in dots and bytes, ESC ! parameter and
-        /// pattern size; data_size equals wide_byte * hight_dot. The last option, 24x24, is the
+        /// pattern size; data_size equals wide_byte * height_dot. The last option, 24x24, is the
         /// fallback when none of the others is checked.
         /// </summary>
         private FontCheck FontChk()
@@ -1087,8 +1087,8 @@ namespace WindowsFormsApplication3
                 dat.cmd_p = 0;
                 dat.wide_byte = 1;
                 dat.wide_dot = 8;
-                dat.hight_byte = 2;
-                dat.hight_dot = 16;
+                dat.height_byte = 2;
+                dat.height_dot = 16;
                 dat.data_size = 16;
             }
             else if (Font_1616.Checked == true)
@@ -1096,8 +1096,8 @@ namespace WindowsFormsApplication3
                 dat.cmd_p = 2;
                 dat.wide_byte = 2;
                 dat.wide_dot = 16;
-                dat.hight_byte = 2;
-                dat.hight_dot = 16;
+                dat.height_byte = 2;
+                dat.height_dot = 16;
                 dat.data_size = 32;
             }
             else if (Font_1224.Checked == true)
@@ -1105,8 +1105,8 @@ namespace WindowsFormsApplication3
                 dat.cmd_p = 1;
                 dat.wide_byte = 2;
                 dat.wide_dot = 12;
-                dat.hight_byte = 3;
-                dat.hight_dot = 24;
+                dat.height_byte = 3;
+                dat.height_dot = 24;
                 dat.data_size = 48;
             }
 
@@ -1115,8 +1115,8 @@ namespace WindowsFormsApplication3
                 dat.cmd_p = 3;
                 dat.wide_byte = 3;
                 dat.wide_dot = 24;
-                dat.hight_byte = 3;
-                dat.hight_dot = 24;
+                dat.height_byte = 3;
+                dat.height_dot = 24;
                 dat.data_size = 72;
             }
 

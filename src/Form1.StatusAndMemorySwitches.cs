@@ -97,7 +97,7 @@ namespace WindowsFormsApplication3
         /// stops early on data or on fTransferExit. The other path waits 1 s and then issues vendor
         /// request 0x09 for RcvDataLeng bytes.
         /// </summary>
-        private bool RecieveWait(int RcvDataLeng)
+        private bool ReceiveWait(int RcvDataLeng)
         {
             bool result = false;
 
@@ -143,7 +143,7 @@ namespace WindowsFormsApplication3
             else
             {
                 wait(1000);
-                result = GetVenderReq(0x09, 0, RcvDataLeng, true);
+                result = GetVendorReq(0x09, 0, RcvDataLeng, true);
                 if (result == false)
                 {
                     return result;
@@ -427,7 +427,7 @@ namespace WindowsFormsApplication3
             {
                 
 
-                result = GetVenderReq(0x01, 0, recSize, true);
+                result = GetVendorReq(0x01, 0, recSize, true);
                 if (result == false || iRecCount != recSize)
                 {
                     return result;
@@ -493,7 +493,7 @@ namespace WindowsFormsApplication3
             bytTfrData[i++] = (byte)(alarm / 256);
             TransferData(i, true);
 
-            if (RecieveWait(3) == false)
+            if (ReceiveWait(3) == false)
             {
                 return;
             }
@@ -846,7 +846,7 @@ namespace WindowsFormsApplication3
 
         private void button19_Click(object sender, EventArgs e)
         {
-            List<byte> lstRcvData = new List<byte>();
+            List<byte> lstSendData = new List<byte>();
 
             textBox36.Text = "";
             
@@ -861,8 +861,8 @@ namespace WindowsFormsApplication3
             byte[] Data;
 
             // The width is cast to a byte, so numericUpDown5 values above 255 wrap.
-            lstRcvData.Add((byte)numericUpDown5.Value);
-            Data = lstRcvData.ToArray();
+            lstSendData.Add((byte)numericUpDown5.Value);
+            Data = lstSendData.ToArray();
             SettingExec62H(fn, a, Data);
             string sout = "Black mark width set to " + numericUpDown5.Value + "\r\n";
             textBox36.Text = sout;

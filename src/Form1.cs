@@ -615,32 +615,31 @@ namespace WindowsFormsApplication3
         }
         /// <summary>
         /// Takes a 1bpp BMP file image and returns rows top to bottom, with row padding removed and
-        /// bits inverted. "height" is really the row width in bytes and "length" is the number of
-        /// rows, both read from the little-endian header at offsets 18 (width), 22 (height) and 10
-        /// (pixel data start).
+        /// bits inverted. rowBytes (the row width in bytes) and rows come from the little-endian
+        /// header at offsets 18 (width), 22 (height) and 10 (pixel data start).
         /// </summary>
         private byte[] WhiteBlack(byte[] bindat)
         {
-            int height, length, offset;
+            int rowBytes, rows, offset;
             int i, j;
             int p1=0,p2=0;
-            height = bindat[18] + bindat[19] * 0x100 + bindat[20] * 0x10000 + bindat[21] * 0x1000000;
-            height = (height+7)/8;
-            length = bindat[22] + bindat[23] * 0x100 + bindat[24] * 0x10000 + bindat[25] * 0x1000000;
+            rowBytes = bindat[18] + bindat[19] * 0x100 + bindat[20] * 0x10000 + bindat[21] * 0x1000000;
+            rowBytes = (rowBytes+7)/8;
+            rows = bindat[22] + bindat[23] * 0x100 + bindat[24] * 0x10000 + bindat[25] * 0x1000000;
             offset = bindat[10] + bindat[11] * 0x100 + bindat[12] * 0x10000 + bindat[13] * 0x1000000;
-            byte[] bmpdata = new byte[height * length];
+            byte[] bmpdata = new byte[rowBytes * rows];
             int w;
             // BMP rows are padded to a multiple of 4 bytes. For example, width 100 gives 13 bytes
             // plus 3 padding bytes; width 384 gives 48 bytes and no padding.
-            if (height % 4 != 0)
-                w = 4 - height % 4;
+            if (rowBytes % 4 != 0)
+                w = 4 - rowBytes % 4;
             else
                 w = 0;
-            for (i = 1; i <= length; i++)
+            for (i = 1; i <= rows; i++)
             {
-                // BMP stores rows bottom-up, so output row i comes from stored row (length - i).
-                p2 = (height + w) * (length - i) + offset;
-                for (j = 1; j <= height; j++)
+                // BMP stores rows bottom-up, so output row i comes from stored row (rows - i).
+                p2 = (rowBytes + w) * (rows - i) + offset;
+                for (j = 1; j <= rowBytes; j++)
                 {
                     // A bright pixel is a set bit in the 1bpp image. Inverting makes set bits mean
                     // dark dots for the printer.
@@ -691,7 +690,7 @@ namespace WindowsFormsApplication3
         }
         private void button10_Click(object sender, EventArgs e)
         {
-            UInt32 length, height;
+            UInt32 width, height;
             byte[] bindat;
             byte[] bmpdata;
             int i, j, pnt;
@@ -705,7 +704,7 @@ namespace WindowsFormsApplication3
             if (!CheckError())
                 return;
             
-            length = Convert.ToUInt32(textBox5.Text);
+            width = Convert.ToUInt32(textBox5.Text);
             height = Convert.ToUInt32(textBox6.Text);
             
             // Height is capped at 512 dots, and both sizes are rounded down to a multiple of 8
@@ -714,12 +713,12 @@ namespace WindowsFormsApplication3
             {
                 height = 512;
             }
-            length = (length / 8)*8;
+            width = (width / 8)*8;
             height = (height / 8)*8;
-            textBox5.Text = Convert.ToString(length);
+            textBox5.Text = Convert.ToString(width);
             textBox6.Text = Convert.ToString(height);
 	        //'Size adjustment
-            var bmp = new Bitmap(PictureBox1.Image, (Int32)length, (Int32)height);
+            var bmp = new Bitmap(PictureBox1.Image, (Int32)width, (Int32)height);
             if (PictureBox1.Width!= Convert.ToInt32(textBox5.Text))
             {
                 PictureBox1.Image.Dispose();
@@ -730,10 +729,10 @@ namespace WindowsFormsApplication3
             bindat = ImageToBinary(cvbmp);
             bmpdata = WhiteBlack(bindat);
 
-            // After conversion, "length" is bytes per row and "height" is the row count. They must
-            // match the sizes WhiteBlack used, because the copy loop takes length * height bytes
-            // from bmpdata.
-            length = (UInt32)cvbmp.Width/8;
+            // After conversion, width counts bytes per row and height the rows. They must match
+            // the sizes WhiteBlack used, because the copy loop takes width * height bytes from
+            // bmpdata.
+            width = (UInt32)cvbmp.Width/8;
             height = (UInt32)cvbmp.Height;
             cvbmp.Dispose();
             if (PictureBox1.Image != bmp) { bmp.Dispose(); }
@@ -752,13 +751,13 @@ namespace WindowsFormsApplication3
             bytTfrData[i++] = 29;
             bytTfrData[i++] = (byte)Convert.ToChar("&");
             bytTfrData[i++] = (byte)numericUpDown3.Value;
-            bytTfrData[i++] = (byte)length;
+            bytTfrData[i++] = (byte)width;
             bytTfrData[i++] = (byte)(height % 256);
             bytTfrData[i++] = (byte)(height / 256);
             
             for(j=0;j< height;j++)
             {
-                for (int k = 0; k < length; k++)
+                for (int k = 0; k < width; k++)
                 { 
                 bytTfrData[i++] = bmpdata[pnt++];
                 }
@@ -997,26 +996,26 @@ namespace WindowsFormsApplication3
             i = PRNPRE(bytTfrData, i);
             // ESC a n sets alignment (1 centre, 0 left). Each block sets alignment again before it
             // prints because the setting stays in effect on the printer.
-            i = PRNBINNARY(bytTfrData, i, "1B6101");
-            i = PRNBINNARY(bytTfrData, i, "1D270100");
-            i = PRNBINNARY(bytTfrData, i, "1B6100");
+            i = PRNBINARY(bytTfrData, i, "1B6101");
+            i = PRNBINARY(bytTfrData, i, "1D270100");
+            i = PRNBINARY(bytTfrData, i, "1B6100");
             bytTfrData[i++] = 10;
             bytTfrData[i++] = 10;
-            i = PRNBINNARY(bytTfrData, i, "1B6101");
+            i = PRNBINARY(bytTfrData, i, "1B6101");
             // ESC ! n sets the print mode for the title; 1B2101 below returns to the mode used for
             // the body.
-            i = PRNBINNARY(bytTfrData, i, "1B2131");
+            i = PRNBINARY(bytTfrData, i, "1B2131");
             i = PRNSTRING(bytTfrData, i, "Sample Recipt\r\n\r\n");
-            i = PRNBINNARY(bytTfrData, i, "1B2101");
+            i = PRNBINARY(bytTfrData, i, "1B2101");
             DateTime dt = DateTime.Now;
             string s = dt.ToString("yyyy/MM/dd HH:mm:ss\r\n\r\n");
-            i = PRNBINNARY(bytTfrData, i, "1B6101");
+            i = PRNBINARY(bytTfrData, i, "1B6101");
             i = PRNSTRING(bytTfrData, i, s);
             // radioButton1 chooses between the tab-indented and flush-left versions of the same
             // body text.
             if (!radioButton1.Checked)
             {
-                i = PRNBINNARY(bytTfrData, i, "1B6100");
+                i = PRNBINARY(bytTfrData, i, "1B6100");
                 i = PRNSTRING(bytTfrData, i, "\tEXAMPLE PRINTER WORKS\r\n");
                 i = PRNSTRING(bytTfrData, i, "\t1-2-3, Sample Street, Example City\r\n");
                 i = PRNSTRING(bytTfrData, i, "\tExample Region, 000-0000\r\n");
@@ -1030,11 +1029,11 @@ namespace WindowsFormsApplication3
                 i = PRNSTRING(bytTfrData, i, "\tRelay\t\t\t: OK\r\n");
                 i = PRNSTRING(bytTfrData, i, "\tCross Technology Device\t: OK\r\n");
                 // ESC d n feeds n lines, here 5 after the body and 10 after the barcode.
-                i = PRNBINNARY(bytTfrData, i, "1B6405");
+                i = PRNBINARY(bytTfrData, i, "1B6405");
             }
             else
             {
-                i = PRNBINNARY(bytTfrData, i, "1B6100");
+                i = PRNBINARY(bytTfrData, i, "1B6100");
                 i = PRNSTRING(bytTfrData, i, "EXAMPLE PRINTER WORKS\r\n");
                 i = PRNSTRING(bytTfrData, i, "1-2-3, Sample Street, Example City\r\n");
                 i = PRNSTRING(bytTfrData, i, "Example Region, 000-0000\r\n");
@@ -1047,18 +1046,18 @@ namespace WindowsFormsApplication3
                 i = PRNSTRING(bytTfrData, i, "Touch panel\t\t: OK\r\n");
                 i = PRNSTRING(bytTfrData, i, "Relay\t\t\t: OK\r\n");
                 i = PRNSTRING(bytTfrData, i, "Cross Technology Device\t: OK\r\n");
-                i = PRNBINNARY(bytTfrData, i, "1B6405");
+                i = PRNBINARY(bytTfrData, i, "1B6405");
             }
-            i = PRNBINNARY(bytTfrData, i, "1B6101");
+            i = PRNBINARY(bytTfrData, i, "1B6101");
             // GS k starts the barcode. Its data is the following string, and the trailing "\0"
             // ends it.
-            i = PRNBINNARY(bytTfrData, i, "1D6B802300000F11");
+            i = PRNBINARY(bytTfrData, i, "1D6B802300000F11");
             i = PRNSTRING(bytTfrData, i, "EXAMPLE PRINTER WORKS\0");
                                         /*char  0 */
-            i = PRNBINNARY(bytTfrData, i, "1B640A");
-            i = PRNBINNARY(bytTfrData, i, "1B6101");
-            i = PRNBINNARY(bytTfrData, i, "1D270200");
-            i = PRNBINNARY(bytTfrData, i, "1B6100");
+            i = PRNBINARY(bytTfrData, i, "1B640A");
+            i = PRNBINARY(bytTfrData, i, "1B6101");
+            i = PRNBINARY(bytTfrData, i, "1D270200");
+            i = PRNBINARY(bytTfrData, i, "1B6100");
             bytTfrData[i++] = 10;
             i = PRNOPTION(bytTfrData, i);
             TransferData(i, true);
@@ -1069,7 +1068,7 @@ namespace WindowsFormsApplication3
         /// <summary>
         /// Hexadecimal string output
         /// </summary>
-        private int PRNBINNARY(byte[] bData, int iPnt, string sData)
+        private int PRNBINARY(byte[] bData, int iPnt, string sData)
         {
             // Reads the string two hex digits at a time, so an odd length or a non-hex character
             // throws.

@@ -34,7 +34,7 @@ typedef struct {
     uint8_t bDataValid;
     uint32_t ulDataLength;
     uint8_t ucData[256];
-} RECIEVE_DATA;
+} RECEIVE_DATA;
 
 typedef struct {
     char *pDocName;
@@ -481,7 +481,7 @@ unsigned int FclTP_Search_USB(void)
     return DLSTATUS_SUCCESS;
 }
 
-unsigned int FclTP_GetVendorCommand(const VENDOR_COMMAND *cmd, RECIEVE_DATA *rcv)
+unsigned int FclTP_GetVendorCommand(const VENDOR_COMMAND *cmd, RECEIVE_DATA *rcv)
 {
     start();
     rcv->bDataValid = 0;
