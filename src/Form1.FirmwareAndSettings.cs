@@ -48,7 +48,7 @@ namespace WindowsFormsApplication3
             System.Drawing.Bitmap wImage = new System.Drawing.Bitmap(pictureBox2.Image, w, m);
             // The preview shows the rescaled bitmap only when the width actually changed.
             if (pictureBox2.Width != Convert.ToInt32(textBox16.Text))
-            { pictureBox2.Image.Dispose(); pictureBox2.Image = (Image)wImage; }
+            { pictureBox2.Image.Dispose(); pictureBox2.Image = wImage; }
 
             Image img = Create1bppImage(wImage);
             byte[] data = ImageToBinary(img);
@@ -553,10 +553,8 @@ namespace WindowsFormsApplication3
                     fRet = true;
                     Button1.Text = "Open";
                 }
-                catch (System.Exception e)
+                catch (System.Exception)
                 {
-                    string Erro = e.Message;          // Error
-
                 }
             }
             else
@@ -571,10 +569,8 @@ namespace WindowsFormsApplication3
                         fRet = true;
                     }
                 }
-                catch (System.Exception e)
+                catch (System.Exception)
                 {
-                    string Erro = e.Message;          // Error
-
                 }
             }
             return fRet;
@@ -609,9 +605,9 @@ namespace WindowsFormsApplication3
 
             long SendCount;
             long FilePoint = 0;
-            int TransferMax = 500;
-            // Chunks are 256 bytes over serial and 10240 bytes over USB; the starting value 500 is
-            // always replaced. For example, 1000 bytes over serial go as 256, 256, 256 and 232.
+            int TransferMax;
+            // Chunks are 256 bytes over serial and 10240 bytes over USB. For example, 1000 bytes
+            // over serial go as 256, 256, 256 and 232.
             if (serialPort1.IsOpen) { TransferMax = 256; }
             else { TransferMax = 10240; }
 

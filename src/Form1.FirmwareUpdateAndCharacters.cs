@@ -362,8 +362,6 @@ namespace WindowsFormsApplication3
             if (CheckError()==false)
             { return; }
 
-            FileInfo info = new FileInfo(szFName);
-            int len = (int)info.Length;
             byte[] buf = File.ReadAllBytes(szFName);
 
             // A file whose records fail their checksum or that lacks a termination record is
@@ -397,10 +395,10 @@ namespace WindowsFormsApplication3
         private DLOAD_STATUS ExecDload(byte[] FWdata, int lTimeout, byte Mode)
         {
             DLOAD_STATUS RetVal = DLOAD_STATUS.DLSTATUS_SUCCESS;
-            List<byte> sbTfrData = new System.Collections.Generic.List<byte>();
+            List<byte> sbTfrData = new List<byte>();
             uint sTime;
             byte[] buff;
-            int size = 500;
+            int size;
             if (serialPort1.IsOpen)
             { size = 256; }
             else
@@ -492,7 +490,7 @@ namespace WindowsFormsApplication3
             bool RetVal = false;
             M = "";
 
-            List<byte> sbTfrData = new System.Collections.Generic.List<byte>();
+            List<byte> sbTfrData = new List<byte>();
             iRecCount = 0;
             sbTfrData.Add(0x1b);
             sbTfrData.Add(Convert.ToByte('Y'));
@@ -519,7 +517,6 @@ namespace WindowsFormsApplication3
                 char[] buf = new char[5] { '0', '0', '0', '0', '0' };
                 Array.Copy(bytRcvData, 0, buf, 0, 5);
                 M = new string(buf);
-                RetVal = true;
             }
             return (RetVal);
         }
@@ -750,7 +747,6 @@ namespace WindowsFormsApplication3
 
             TransferData(index, false);
             wait(50);
-            RetVal = true;
             RetVal = GetVendorReq(0x09, 0x00, 19, false);//19:RS232
             if (RetVal == false)
             { return (RetVal); }
@@ -957,8 +953,6 @@ namespace WindowsFormsApplication3
 
             FontCheck dat = FontChk();
 
-            FileInfo info = new FileInfo(fName);
-            int len = (int)info.Length;
             byte[] buf = File.ReadAllBytes(fName);
 
             // Rejects files shorter than one glyph; longer files are copied up to DC_FONT_DATA's
@@ -987,8 +981,6 @@ namespace WindowsFormsApplication3
 
             FontCheck dat = FontChk();
 
-            FileInfo info = new FileInfo(fName);
-            int len = (int)info.Length;
             byte[] buf = File.ReadAllBytes(fName);
 
             if (buf.Length < (dat.wide_byte * dat.height_dot))
@@ -1013,8 +1005,8 @@ namespace WindowsFormsApplication3
             DC_VIEW.Width = (b_size * dat.wide_dot) + 1;
             DC_VIEW.Height = (b_size * dat.height_dot) + 1;
 
-            // Clears 72 bytes, the largest data_size, whatever font is selected.
-            Array.Clear(DC_FONT_DATA, 0, 72);
+            // Clears the whole pattern, the largest data_size, whatever font is selected.
+            Array.Clear(DC_FONT_DATA, 0, DC_FONT_DATA.Length);
 
         }
 

@@ -258,7 +258,7 @@ namespace WindowsFormsApplication3
 
             bytTfrData[i++] = 0x1d;
             bytTfrData[i++] = (byte)Convert.ToChar("a");
-            bytTfrData[i++] = (byte)b;
+            bytTfrData[i++] = b;
 
             TransferData(i, true);
 
@@ -915,9 +915,9 @@ namespace WindowsFormsApplication3
             // straight from byte 2, so combo order must match the printer's pattern numbers.
             byte fn = (byte)comboBox24.SelectedIndex;
             byte time = (byte)numericUpDown6.Value;
-            byte col = (byte)0;
-            byte row = (byte)0;
-            byte times = (byte)0;
+            byte col = 0;
+            byte row = 0;
+            byte times = 0;
 
             string sout = "Set the Bezel LED indication +-+-+-+-+-+-+-+-+- \r\n";
             sout += " n1 : Indication pattern : " + comboBox24.Items[fn] + "\r\n";
