@@ -120,7 +120,7 @@ namespace WindowsFormsApplication3
         /// Loads the chosen image into the preview; an empty result from OpenImage means the dialog
         /// was cancelled and nothing changes.
         /// </summary>
-        private void button33_Click(object sender, System.EventArgs e)    // Image Opne
+        private void button33_Click(object sender, System.EventArgs e)    // Image Open
         {
             string fileName;
             fileName = OpenImage(textBox15.Text);
@@ -135,7 +135,7 @@ namespace WindowsFormsApplication3
         /// Reads the firmware version and shows it in textBox7, which is cleared first so a failed
         /// read leaves it empty.
         /// </summary>
-        private void button35_Click(object sender, System.EventArgs e)    // Chech Version
+        private void button35_Click(object sender, System.EventArgs e)    // Check Version
         {
             if (CheckPort() != true) { return; }
             button35.Enabled = false;
@@ -375,7 +375,7 @@ namespace WindowsFormsApplication3
 
             // This is the fallback when no backslash or slash is found. The path must have at
             // least 5 characters, or Substring throws.
-            string FFname = Fname.Substring(0, 5);      // Firm File name Heder
+            string FFname = Fname.Substring(0, 5);      // Firm File name Header
 
             if (checkBox1.Checked != true)  // No Check 
             {
@@ -401,7 +401,7 @@ namespace WindowsFormsApplication3
                 {
                     // The part after the separator also needs at least 5 characters, or Substring
                     // throws.
-                    FFname = Fname.Substring(iRet + 1, 5);         // Firm File name Heder
+                    FFname = Fname.Substring(iRet + 1, 5);         // Firm File name Header
                     break;
                 }
             }
@@ -1107,7 +1107,7 @@ namespace WindowsFormsApplication3
 
         }
 
-        private void button54_Click(object sender, System.EventArgs e)    // USB/Bulrtooth operation mode
+        private void button54_Click(object sender, System.EventArgs e)    // USB/Bluetooth operation mode
         {
             textBox17.Text = "";
 
